@@ -193,7 +193,7 @@ public class GameTests : Play
 
     [Theory]
     [InlineData("", 1)]
-    [InlineData("item_a=2 pass_d=1 item_b=1 item_i=1 pass_b=1 item_g=1 pass_a=1 pass_e=1 pass_c=1 item_j=1 pass_f=1", 3)]
+    [InlineData("item_a=2 item_b=1 item_i=1 pass_b=1 item_g=1 pass_a=1 pass_e=1 pass_c=1 item_j=1 pass_f=1", 2)]
     [InlineData("item_a=2 pass_d=1 item_f=2 item_b=3 item_i=2 pass_b=1 item_g=2 pass_a=1 pass_e=1 pass_c=1 item_j=2 pass_f=1 item_c=2 item_k=2 item_l=2 item_m=1", 16)]
     [InlineData("item_a=2 pass_d=1 item_f=2 item_b=3 item_i=2 pass_b=1 item_g=2 pass_a=1 pass_e=1 pass_c=1 item_j=2 pass_f=1 item_c=2 item_k=2 item_l=2 item_m=2", 17)]
     public void The_hint_is_the_first_unfinished_step(string saved, int hint)
