@@ -14,16 +14,7 @@ namespace GoogleMobileAds.Api
 
     public class AdSize
     {
-        public static readonly AdSize SmartBanner = new AdSize("SmartBanner");
-
-        readonly string name;
-
-        AdSize(string name)
-        {
-            this.name = name;
-        }
-
-        public override string ToString() => name;
+        public static readonly AdSize SmartBanner = new AdSize();
     }
 
     public enum AdPosition
@@ -42,19 +33,15 @@ namespace GoogleMobileAds.Api
     public class BannerView
     {
         readonly string adUnitId;
-        readonly AdSize size;
-        readonly AdPosition position;
 
         public BannerView(string adUnitId, AdSize size, AdPosition position)
         {
             this.adUnitId = adUnitId;
-            this.size = size;
-            this.position = position;
         }
 
         public void LoadAd(AdRequest request)
         {
-            Console.WriteLine("ads: banner requested " + adUnitId + " " + size + " " + position);
+            Console.WriteLine("ads: banner requested " + adUnitId);
         }
     }
 }
