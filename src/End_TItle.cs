@@ -6,13 +6,16 @@ public class End_TItle : MonoBehaviour
     public GameObject BgmCt;//----------音楽再生
 
     /// <summary>
-    /// Read once when the object is created, so a later rotation or resize is not seen.
+    /// Read once in Start, so a later rotation or resize is not seen.
     /// </summary>
-    int width = Screen.width;
-    int height = Screen.height;
+    int width;
+    int height;
 
     void Start()
     {
+        width = Screen.width;
+        height = Screen.height;
+
         // Music plays here only while se_on is 0.
         if (g_root.se_on == 0)
         {

@@ -50,13 +50,16 @@ public class g_root : MonoBehaviour
     //----------プライバシー
     public GameObject ContButton;
     public GameObject PrivacyPage;
-    int width = Screen.width;
-    int height = Screen.height;
+    int width;
+    int height;
     public AudioSource sound01;
 
     //----------起動時
     void Start()
     {
+        width = Screen.width;
+        height = Screen.height;
+
         // Replaces any AudioSource set in the Inspector with the one on this object.
         sound01 = GetComponent<AudioSource>();
 

@@ -114,12 +114,15 @@ public class game_main : MonoBehaviour {
 	private string chk_m_e = "ZZZZZZZZZ";
 	
 	//画面サイズ
-	private int width = Screen.width;
-	private int height = Screen.height;
+	private int width;
+	private int height;
 	
 	//起動時の処理
 	void Start () 
 	{
+		width = Screen.width;
+		height = Screen.height;
+		
 		dial_a[0] = 0;
 		dial_a[1] = 0;
 		dial_a[2] = 0;

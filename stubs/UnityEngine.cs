@@ -57,9 +57,21 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
 
+        /// <summary>True while a component's constructor and field initializers run.</summary>
+        internal static bool constructing;
+
         public Component AddComponent(Type type)
         {
-            var component = (Component)Activator.CreateInstance(type);
+            constructing = true;
+            Component component;
+            try
+            {
+                component = (Component)Activator.CreateInstance(type);
+            }
+            finally
+            {
+                constructing = false;
+            }
             component.gameObject = this;
             components.Add(component);
             return component;
@@ -144,10 +156,17 @@ namespace UnityEngine
         public static float volume = 1;
     }
 
+    /// <summary>As in Unity, the size may not be read from a script's constructor or field initializers.</summary>
     public static class Screen
     {
-        public static int width { get; set; }
-        public static int height { get; set; }
+        static int widthSet, heightSet;
+
+        public static int width { get => Read(widthSet, "width"); set => widthSet = value; }
+        public static int height { get => Read(heightSet, "height"); set => heightSet = value; }
+
+        static int Read(int value, string name) => GameObject.constructing
+            ? throw new InvalidOperationException("get_" + name + " is not allowed to be called from a MonoBehaviour constructor; call it in Start")
+            : value;
     }
 
     public static class Input
